@@ -44,8 +44,8 @@ namespace netplanner {
                 }
             }
 
-            // With no switch the combo box and OK are disabled, but the search button stays
-            // enabled, and SelectedItem would be null.
+            // With no switch the combo box, OK and the search button are disabled, since
+            // SelectedItem would be null.
             if (j > 0) {
                 comboBox1.SelectedIndex = 0;
             }
@@ -53,6 +53,7 @@ namespace netplanner {
                 // kein Switch vorhanden
                 comboBox1.Enabled = false;
                 OKButt.Enabled = false;
+                suchenButton.Enabled = false;
                 Description.Text = "Kein Switch vorhanden!";
             }
 
