@@ -239,9 +239,9 @@ namespace netplanner
                 }
                 else
                 {
-                    // The scroll offset is added back only in the lower branch, so the two
-                    // branches give the same position only when the panel is not scrolled.
-                    ucHost.Left = pX;
+                    // The scroll offset is added back in both branches, so a scrolled panel
+                    // keeps the device on the grid.
+                    ucHost.Left = pX + parentPanel.AutoScrollPosition.X;
                 }
 
                 // Schlägt sich der Mittelterm zu sehr näher zum vorigen Feld zu ? (Y)
@@ -252,7 +252,7 @@ namespace netplanner
                 }
                 else
                 {
-                    ucHost.Top = pY;
+                    ucHost.Top = pY + parentPanel.AutoScrollPosition.Y;
                 }
 
                 // Nur damit diese blöden Striche weggehen
