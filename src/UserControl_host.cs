@@ -29,7 +29,7 @@ namespace netplanner
         public bool isMarked = false;               // Image des HostControls in Blau ändern und
                                                     // alle mitmarkierten Controls bewegen oder nicht.
 
-        private string name = "";               // Name der DC
+        private string name;                    // Name der DC, null für ein neues Gerät
         private string bemerkung = "";          // Bemerkung
         private string dwUser;                  // User Dameware
         private string dwPass;                  // Passwort Dameware
