@@ -1,0 +1,62 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static netplanner.Tests.Oberflaeche;
+
+namespace netplanner.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void ProgrammStartetUndBeendenSpeichertVoreinstellungen()
+        {
+            string cfg = Path.Combine(Application.StartupPath, "etherplan.cfg");
+            MethodInfo main = typeof(Form1).Assembly.GetType("netplanner.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            bool gesehen = false;
+            using (Beantworte(Meldung(), Datei(null), Dialog<Form1>(f =>
+            {
+                Assert.NotNull(f.Icon);
+                Assert.NotNull(Feld<ToolStripButton>(f, "insertjack").Image);
+                Assert.NotNull(Feld<ToolStripMenuItem>(f, "öffnenToolStripMenuItem").Image);
+                Assert.False(Feld<ToolStripMenuItem>(f, "speichernToolStripMenuItem").Enabled);
+                f.preferences_pointer.datafileLocation = "/daten";
+                File.Delete(cfg);
+                gesehen = true;
+                Klick(f, "beendenToolStripMenuItem_Click");
+            })))
+            {
+                main.Invoke(null, null);
+            }
+            Assert.True(gesehen);
+            Assert.Contains("DataPath=/daten", File.ReadAllLines(cfg));
+            File.Delete(cfg);
+        }
+
+        [Fact]
+        public void InfoZeigtDemoversion()
+        {
+            Form1 f = Hauptfenster();
+            using (Beantworte(Meldung()))
+            {
+                Klick(f, "infoÜberToolStripMenuItem_Click");
+            }
+            Assert.Contains("EtherPlan Demoversion", Meldungen[0]);
+            f.Close();
+        }
+
+        [Fact]
+        public void SchnellstartOeffnetNebenDemHauptfenster()
+        {
+            Form1 f = Hauptfenster();
+            Klick(f, "schnellstartAnleitungToolStripMenuItem_Click");
+            Form anleitung = Application.OpenForms["schnellstart"];
+            Assert.True(anleitung.Visible);
+            Assert.Equal("Schnellstart-Anleitung", anleitung.Text);
+            Assert.True(f.Enabled);
+            anleitung.Close();
+            Assert.Null(Application.OpenForms["schnellstart"]);
+            f.Close();
+        }
+    }
+}
