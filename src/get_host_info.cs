@@ -392,8 +392,8 @@ namespace netplanner
                 MessageBox.Show("Bitte Subnet-Mask eingeben!");
                 inputfeld_subnet.Focus();
             }
-            // button1 has DialogResult OK, which would close the form after this handler; None
-            // keeps it open so the user can correct the field.
+            // button1 has no DialogResult of its own, so only the OK set above closes the form;
+            // None keeps it open so the user can correct the field.
             this.DialogResult = System.Windows.Forms.DialogResult.None;
         }
 
@@ -448,7 +448,6 @@ namespace netplanner
             // 
             // button1
             // 
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button1.Location = new System.Drawing.Point(104, 280);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(75, 23);
