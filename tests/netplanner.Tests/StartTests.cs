@@ -34,6 +34,24 @@ namespace netplanner.Tests
         }
 
         [Fact]
+        public void VoreinstellungenLebenInEtherplanCfg()
+        {
+            string cfg = Path.Combine(Application.StartupPath, "etherplan.cfg");
+            File.Delete(cfg);
+            Hauptfenster().Close();
+            Assert.Equal(new[] { "DWPath=", "DataPath=" }, File.ReadAllLines(cfg));
+
+            File.WriteAllLines(cfg, new[] { "DWPath=/opt/DWRCC.exe", "DataPath=/daten" });
+            Form1 f = Hauptfenster();
+            Assert.Equal("/opt/DWRCC.exe", f.preferences_pointer.damewareLocation);
+            Assert.Equal("/daten", f.preferences_pointer.datafileLocation);
+            f.preferences_pointer.datafileLocation = "/plaene";
+            f.Close();
+            Assert.Equal(new[] { "DWPath=/opt/DWRCC.exe", "DataPath=/plaene" }, File.ReadAllLines(cfg));
+            File.Delete(cfg);
+        }
+
+        [Fact]
         public void InfoZeigtDemoversion()
         {
             Form1 f = Hauptfenster();
