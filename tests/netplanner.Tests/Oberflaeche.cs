@@ -104,8 +104,8 @@ namespace netplanner.Tests
 
         /// <summary>
         /// Starts a timer that takes the steps in order, each on the newest visible form opened
-        /// after this call. A form that no step takes within five seconds is closed, so a test
-        /// fails instead of hanging. Dispose checks that every step was taken.
+        /// after this call. A form that no step takes within five seconds (a minute while a step
+        /// runs, such as a sweep) is closed, so a test fails instead of hanging. Dispose checks that every step was taken.
         /// </summary>
         public sealed class Antworten : IDisposable
         {
@@ -115,6 +115,7 @@ namespace netplanner.Tests
             DateTime seit = DateTime.Now;
             Exception fehler;
             string unerwartet;
+            bool laeuft;
 
             public Antworten(Schritt[] schritte)
             {
@@ -139,6 +140,7 @@ namespace netplanner.Tests
                     // Outside the tick, so the step may open another modal dialog.
                     oben.BeginInvoke(new Action(() =>
                     {
+                        laeuft = true;
                         try
                         {
                             s.Tu(oben);
@@ -147,9 +149,10 @@ namespace netplanner.Tests
                         {
                             fehler = fehler ?? ex;
                         }
+                        laeuft = false;
                     }));
                 }
-                else if (DateTime.Now - seit > TimeSpan.FromSeconds(5))
+                else if (DateTime.Now - seit > TimeSpan.FromSeconds(laeuft ? 60 : 5))
                 {
                     unerwartet = unerwartet ?? oben.GetType().Name + " " + oben.Text + " " + string.Join("|", Meldungen);
                     seit = DateTime.Now;
