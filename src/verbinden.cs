@@ -15,7 +15,6 @@ namespace netplanner
         private UserControl_host hostPointer;
         // Netzadressen der benutzten Interfaces, null für ein Interface mit 0.0.0.0
         private string[] netze;
-        private System.Windows.Forms.ComboBox[] auswahl;
 
         private System.Windows.Forms.Label if1_label;
         private System.Windows.Forms.Label if2_label;
@@ -35,7 +34,7 @@ namespace netplanner
             InitializeComponent();
             hostPointer = uebergebenerHost;
             netze = netzeVon(hostPointer);
-            auswahl = new ComboBox[] { verbindung1, verbindung2, verbindung3, verbindung4 };
+            ComboBox[] auswahl = { verbindung1, verbindung2, verbindung3, verbindung4 };
             Label[] beschriftung = { if1_label, if2_label, if3_label, if4_label };
             string[] adressen = { hostPointer.host_string_IPAddress, hostPointer.host_string_IPAddress2, hostPointer.host_string_IPAddress3, hostPointer.host_string_IPAddress4 };
             string[] verbunden = { hostPointer.ip_connected_to, hostPointer.ip2_connected_to, hostPointer.ip3_connected_to, hostPointer.ip4_connected_to };
