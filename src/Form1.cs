@@ -539,19 +539,19 @@ namespace netplanner
 
 
                 // den Host an sich entlinken
-                if (hostobj.ip_connected_to == myHostList[i].host_Name && myHostList[i].host_string_Netzadresse == alteNetzadresse)
+                if (hostobj.ip_connected_to == myHostList[i].host_Name && hostobj.host_string_Netzadresse == alteNetzadresse)
                 {
                     hostobj.ip_connected_to = "";
                 }
-                if (hostobj.ip2_connected_to == myHostList[i].host_Name && myHostList[i].host_string_Netzadresse == alteNetzadresse)
+                if (hostobj.ip2_connected_to == myHostList[i].host_Name && hostobj.host_string_Netzadresse2 == alteNetzadresse)
                 {
                     hostobj.ip2_connected_to = "";
                 }
-                if (hostobj.ip3_connected_to == myHostList[i].host_Name && myHostList[i].host_string_Netzadresse == alteNetzadresse)
+                if (hostobj.ip3_connected_to == myHostList[i].host_Name && hostobj.host_string_Netzadresse3 == alteNetzadresse)
                 {
                     hostobj.ip3_connected_to = "";
                 }
-                if (hostobj.ip4_connected_to == myHostList[i].host_Name && myHostList[i].host_string_Netzadresse == alteNetzadresse)
+                if (hostobj.ip4_connected_to == myHostList[i].host_Name && hostobj.host_string_Netzadresse4 == alteNetzadresse)
                 {
                     hostobj.ip4_connected_to = "";
                 }

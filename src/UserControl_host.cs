@@ -943,6 +943,8 @@ namespace netplanner
 
             // # Alle Connections die mitübergeben werden entfernen
             hf.deleteAllConnections(this, host_string_Netzadresse);
+            // Every link to this device goes, also those to its interfaces 2 to 4.
+            hf.updateAllConnections(host_Name, "");
 
             // Lösche Eintrag in der Listbox
             hf.deleteListItem(this);

@@ -64,24 +64,26 @@ namespace netplanner.Tests
         [Fact]
         public void BearbeitenBenenntVerbindungenUmUndLoestSieBeiNeuerAdresse()
         {
-            Form1 f = Plan(Geraet("sw", 3, "10.0.0.0", "255.255.255.0"),
-                Geraet("pc1", 1, "10.0.0.5", "255.255.255.0", "sw"),
-                Geraet("pc2", 1, "10.0.0.6", "255.255.255.0", "pc1"));
+            // pc1 is linked to the router's second interface
+            Form1 f = Plan(Geraet("r1", 2, "10.0.0.1", "255.255.255.0", "", 0, 0, "10.0.1.1", "255.255.255.0"),
+                Geraet("pc1", 1, "10.0.1.5", "255.255.255.0", "r1"),
+                Geraet("pc2", 1, "10.0.1.6", "255.255.255.0", "pc1"));
             UserControl_host pc1 = Geraet(f, "pc1");
-            using (Beantworte(HostDaten("pc9", "10.0.0.5", "255.255.255.0")))
+            using (Beantworte(HostDaten("pc9", "10.0.1.5", "255.255.255.0")))
             {
                 Klick(pc1, "host_eigenschaften_Click");
             }
             Assert.Equal("pc9", Geraet(f, "pc2").ip_connected_to);
-            Assert.Equal("sw", pc1.ip_connected_to);
+            Assert.Equal("r1", pc1.ip_connected_to);
 
-            using (Beantworte(HostDaten("pc9", "10.0.1.5", "255.255.255.0")))
+            using (Beantworte(HostDaten("pc9", "10.0.2.5", "255.255.255.0")))
             {
                 Klick(pc1, "host_eigenschaften_Click");
             }
             Assert.Equal("", Geraet(f, "pc2").ip_connected_to);
             Assert.Equal("", pc1.ip_connected_to);
-            Assert.Contains("NA: 10.0.1.0\n", Feld<RichTextBox>(f, "displaybox").Text);
+            Assert.Contains("NA: 10.0.2.0\n", Feld<RichTextBox>(f, "displaybox").Text);
+            Assert.DoesNotContain("CONN: r1", Feld<RichTextBox>(f, "displaybox").Text);
             f.Close();
         }
 
@@ -179,12 +181,15 @@ namespace netplanner.Tests
         [Fact]
         public void LoeschenEntferntGeraetUndVerbindungen()
         {
-            Form1 f = Plan(Geraet("sw", 3, "10.0.0.0", "255.255.255.0"), Geraet("pc1", 1, "10.0.0.5", "255.255.255.0", "sw"));
-            UserControl_host sw = Geraet(f, "sw");
-            Klick(sw, "host_loeschen_Click");
-            Assert.DoesNotContain(sw, f.getHostList());
-            Assert.DoesNotContain(sw, Feld<Panel>(f, "panel1").Controls.Cast<Control>());
+            // pc1 is linked to the router's second interface
+            Form1 f = Plan(Geraet("r1", 2, "10.0.0.1", "255.255.255.0", "", 0, 0, "10.0.1.1", "255.255.255.0"),
+                Geraet("pc1", 1, "10.0.1.5", "255.255.255.0", "r1"));
+            UserControl_host r1 = Geraet(f, "r1");
+            Klick(r1, "host_loeschen_Click");
+            Assert.DoesNotContain(r1, f.getHostList());
+            Assert.DoesNotContain(r1, Feld<Panel>(f, "panel1").Controls.Cast<Control>());
             Assert.Equal("", Geraet(f, "pc1").ip_connected_to);
+            Assert.DoesNotContain("CONN: r1", Feld<RichTextBox>(f, "displaybox").Text);
             Assert.True(Feld<ToolStripButton>(f, "discoverHostsButton").Enabled);
 
             Klick(Geraet(f, "pc1"), "host_loeschen_Click");
