@@ -12,6 +12,7 @@ namespace netplanner
 	{
 	    private System.Windows.Forms.ToolTip tooltip_tt;
         private System.Windows.Forms.Timer t1;
+        private Image ping_rot = global::netplanner.Properties.Resources.ping_red; // einmal gelesen, t1_Tick erkennt es wieder
         
         bool dragactive = false;                  // Zustand des Draggens
         bool wasMoved = false;
@@ -131,7 +132,7 @@ namespace netplanner
         private void t1_Tick(object sender, EventArgs e)
         {
             System.Net.NetworkInformation.Ping pingsender = new System.Net.NetworkInformation.Ping();
-            if (pingAnzeige.Image == global::netplanner.Properties.Resources.ping_red)
+            if (pingAnzeige.Image == ping_rot)
             {
                 MessageBox.Show(this.host_Name + " hatte keinen Ping");
             }
@@ -153,7 +154,7 @@ namespace netplanner
             }
             else
             {
-                pingAnzeige.Image = global::netplanner.Properties.Resources.ping_red;
+                pingAnzeige.Image = ping_rot;
             }
         }
 		

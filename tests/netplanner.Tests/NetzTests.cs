@@ -35,6 +35,22 @@ namespace netplanner.Tests
         }
 
         [Fact]
+        public void PingNachRoterAnzeigeMeldetDenFehlschlag()
+        {
+            Form1 f = Plan(Geraet("lo", 1, "127.0.0.1", "255.0.0.0"));
+            UserControl_host lo = Geraet(f, "lo");
+            // as left by a tick whose ping failed
+            Feld<PictureBox>(lo, "pingAnzeige").Image = Feld<Image>(lo, "ping_rot");
+            using (Beantworte(Meldung()))
+            {
+                Rufe(lo, "t1_Tick", null, EventArgs.Empty);
+            }
+            Assert.Equal("lo hatte keinen Ping", Meldungen.Single());
+            Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), Anzeige(lo).ToArgb());
+            f.Close();
+        }
+
+        [Fact]
         public void HostsEntdeckenFindetFuenfNeueImNetzDesSwitches()
         {
             Form1 f = Plan(Geraet("sw", 3, "127.0.0.0", "255.255.255.0"), Geraet("lo", 1, "127.0.0.1", "255.255.255.0", "sw", 200, 0));
