@@ -90,9 +90,11 @@ namespace netplanner
 
         private void OKButt_Click(object sender, EventArgs e)
         {
-            // Without a prior pick the label text is the prompt or "Pfad", and that text becomes
-            // the stored path.
-            dwLocation = label1.Text;
+            // Without a pick the label shows the prompt (or the stored path), and the stored
+            // path stays as it was.
+            if (label1.Text != "Bitte Dameware Exe auswählen...") {
+                dwLocation = label1.Text;
+            }
         }
         public String damewareLocation
         {

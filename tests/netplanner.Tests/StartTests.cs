@@ -52,6 +52,26 @@ namespace netplanner.Tests
         }
 
         [Fact]
+        public void VoreinstellungenOkOhneAuswahlLaesstDenPfad()
+        {
+            string cfg = Path.Combine(Application.StartupPath, "etherplan.cfg");
+            File.Delete(cfg);
+            Form1 f = Plan(Geraet("pc1", 1, "127.0.0.1", "255.0.0.0"));
+            using (Beantworte(Dialog<Preferences>(d => Feld<Button>(d, "OKButt").PerformClick())))
+            {
+                Klick(f, "voreinstellungenToolStripMenuItem_Click");
+            }
+            Assert.Equal("", f.preferences_pointer.damewareLocation);
+            UserControl_host pc1 = Geraet(f, "pc1");
+            pc1.host_dwUser = "admin";
+            pc1.host_dwPass = "geheim";
+            Rufe(pc1, "PersonKontextMenu_Opening", null, new System.ComponentModel.CancelEventArgs());
+            Assert.False(Feld<ToolStripMenuItem>(pc1, "damewareVerbindungToolStripMenuItem").Enabled);
+            f.Close();
+            File.Delete(cfg);
+        }
+
+        [Fact]
         public void InfoZeigtDemoversion()
         {
             Form1 f = Hauptfenster();
