@@ -233,7 +233,7 @@ namespace netplanner
 
                 // Des vorherige Feld überschreibt das nächste wenn in der Mitte
                 // Schlägt sich der Mittelterm zu sehr näher zum vorigen Feld zu ? (X)
-                if (np.X - mX < pX - np.X)
+                if (np.X - parentPanel.AutoScrollPosition.X - mX < pX - (np.X - parentPanel.AutoScrollPosition.X))
                 {
                     // Objekt auf X-Koordinaten des vorigen Feldes setzen
                     ucHost.Left = mX + parentPanel.AutoScrollPosition.X;
@@ -246,7 +246,7 @@ namespace netplanner
                 }
 
                 // Schlägt sich der Mittelterm zu sehr näher zum vorigen Feld zu ? (Y)
-                if (np.Y - mY < pY - np.Y)
+                if (np.Y - parentPanel.AutoScrollPosition.Y - mY < pY - (np.Y - parentPanel.AutoScrollPosition.Y))
                 {
                     // Objekt auf Y-Koordinaten des vorigen Feldes setzen
                     ucHost.Top = mY + parentPanel.AutoScrollPosition.Y;

@@ -33,14 +33,14 @@ namespace netplanner.Tests
         [Fact]
         public void ZiehenImGescrolltenPanelRastetAufDemRaster()
         {
-            Form1 f = Plan(Geraet("a", 1, "10.0.0.1", "255.255.255.0"), Geraet("b", 1, "10.0.0.2", "255.255.255.0", "", 1000, 100));
+            Form1 f = Plan(Geraet("a", 1, "10.0.0.1", "255.255.255.0"), Geraet("b", 1, "10.0.0.2", "255.255.255.0", "", 1000, 1000));
             Panel panel = Feld<Panel>(f, "panel1");
-            panel.AutoScrollPosition = new Point(3, 0);
-            Assert.Equal(-3, panel.AutoScrollPosition.X);
+            panel.AutoScrollPosition = new Point(3, 3);
+            Assert.Equal(new Point(-3, -3), panel.AutoScrollPosition);
             UserControl_host a = Geraet(f, "a");
-            // 8 pixels to the right of 0 lies nearer to the grid line 10
-            Ziehe(a, 8, 0);
-            Assert.Equal(new Point(10, 0), a.Location - new Size(panel.AutoScrollPosition));
+            // 6 pixels right of and below 0 lies nearer to the grid lines 10
+            Ziehe(a, 6, 6);
+            Assert.Equal(new Point(10, 10), a.Location - new Size(panel.AutoScrollPosition));
             f.Close();
         }
 
