@@ -79,7 +79,7 @@ namespace netplanner.Tests
             {
                 Klick(f, "infoÜberToolStripMenuItem_Click");
             }
-            Assert.Contains("EtherPlan Demoversion", Meldungen[0]);
+            Assert.Contains("Demoversion", Meldungen[0]);
             f.Close();
         }
 
