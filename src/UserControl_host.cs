@@ -146,9 +146,18 @@ namespace netplanner
             System.Net.NetworkInformation.PingOptions options=new System.Net.NetworkInformation.PingOptions();
 
             // Send is synchronous, so the UI thread blocks for up to TIMEOUT milliseconds on each
-            // tick. Send throws if the first address is empty or cannot be resolved.
-            System.Net.NetworkInformation.PingReply reply = pingsender.Send(ip, TIMEOUT, test, options);
-            if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
+            // tick. Where Send throws (an empty address, a name that cannot be resolved, an address
+            // the ping cannot reach), there is no reply and the indicator turns red.
+            System.Net.NetworkInformation.PingReply reply = null;
+            try
+            {
+                reply = pingsender.Send(ip, TIMEOUT, test, options);
+            }
+            catch (Exception)
+            {
+            }
+            pingsender.Dispose();
+            if (reply != null && reply.Status == System.Net.NetworkInformation.IPStatus.Success)
             {
                 pingAnzeige.Image = global::netplanner.Properties.Resources.ping_grn;
             }

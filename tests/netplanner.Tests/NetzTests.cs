@@ -51,6 +51,17 @@ namespace netplanner.Tests
         }
 
         [Fact]
+        public void PingDerNichtGesendetWerdenKannFaerbtRot()
+        {
+            // Mono's ping cannot send to an IPv6 address and throws.
+            Form1 f = Plan(Geraet("v6", 1, "::1", "255.0.0.0"));
+            UserControl_host v6 = Geraet(f, "v6");
+            Rufe(v6, "t1_Tick", null, EventArgs.Empty);
+            Assert.Same(Feld<Image>(v6, "ping_rot"), Feld<PictureBox>(v6, "pingAnzeige").Image);
+            f.Close();
+        }
+
+        [Fact]
         public void HostsEntdeckenFindetFuenfNeueImNetzDesSwitches()
         {
             Form1 f = Plan(Geraet("sw", 3, "127.0.0.0", "255.255.255.0"), Geraet("lo", 1, "127.0.0.1", "255.255.255.0", "sw", 200, 0));
