@@ -267,10 +267,12 @@ namespace netplanner {
                     // The break above leaves only the inner loop. This check ends the outer loop
                     // as well, so five finds or a cancel stop the whole scan.
                     if (sollcanceln == 1 || j == 5) {
+                        pinger.Dispose();
                         return;
                     }
                 }
             }
+            pinger.Dispose();
         }
 
         private void OKButt_Click(object sender, EventArgs e) {
