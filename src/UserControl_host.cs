@@ -325,9 +325,8 @@ namespace netplanner
 
                         for (id = 0; id < hostList.Count; id++)
                         {
-                            // The dragged host is recognized by its name. Any other marked host
-                            // with the same name is not moved either.
-                            if (hostList[id].isMarked == true && hostList[id].host_Name != uc1.host_Name)
+                            // The dragged host itself has already moved.
+                            if (hostList[id].isMarked == true && hostList[id] != uc1)
                             {
                                 zaehler++;
                                 hostList[id].Left += dX;
@@ -363,8 +362,7 @@ namespace netplanner
             set 
             { 
                 name = value;
-                // The name is also shown in the label. MouseUp uses it to tell the dragged host
-                // apart from the other marked hosts.
+                // The name is also shown in the label.
                 label.Text = value;                     // Anzeige
             }
         }
