@@ -229,7 +229,7 @@ namespace netplanner
             this.focuscatcher.Name = "focuscatcher";
             this.focuscatcher.Size = new System.Drawing.Size(0, 13);
             this.focuscatcher.TabIndex = 3;
-            this.focuscatcher.Click += new System.EventHandler(this.label1_Click);
+            this.focuscatcher.Click += new System.EventHandler(this.focuscatcher_Click);
             // 
             // panel1
             // 

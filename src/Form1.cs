@@ -381,7 +381,7 @@ namespace netplanner
             }
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void focuscatcher_Click(object sender, EventArgs e)
         {
 
         }
@@ -809,10 +809,10 @@ namespace netplanner
             PrintDocument pd_pointer = (PrintDocument)sender;
             Graphics fx = e.Graphics;
 
-            SolidBrush schwarz_brush = new SolidBrush(Color.White);
+            SolidBrush white_brush = new SolidBrush(Color.White);
 
             Pen diagramm_pen = new Pen(Brushes.Black, 0.25f);
-            Pen diagramm_background_pen = new Pen(schwarz_brush, 0.25f);
+            Pen diagramm_background_pen = new Pen(white_brush, 0.25f);
             Font drawFont = new Font("Arial", 10, GraphicsUnit.Millimeter);
             SizeF host_stringsize;
             // PrintableArea is in hundredths of an inch, and multiplying by 0.254 gives
@@ -952,7 +952,7 @@ namespace netplanner
             for (i = 0; i < myHostList.Count; i++)
             {
                 // erstmal den Hintergrund weiß erstellen
-                fx.FillRectangle(schwarz_brush, myHostList[i].Left, myHostList[i].Top, 120, 60);
+                fx.FillRectangle(white_brush, myHostList[i].Left, myHostList[i].Top, 120, 60);
                 fx.DrawRectangle(diagramm_pen, myHostList[i].Left, myHostList[i].Top, 120, 60);
                 fx.DrawImage(myHostList[i].BackgroundImage, myHostList[i].Left, myHostList[i].Top, 120, 39);
                 host_stringsize = fx.MeasureString(myHostList[i].host_Name, drawFont);

@@ -81,7 +81,7 @@ namespace netplanner
             this.damewareVerbindungToolStripMenuItem});
             this.userControlKontextMenu.Name = "PersonKontextMenu";
             this.userControlKontextMenu.Size = new System.Drawing.Size(207, 114);
-            this.userControlKontextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.PersonKontextMenu_Opening);
+            this.userControlKontextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.userControlKontextMenu_Opening);
             // 
             // verbindenToolStripMenuItem
             // 

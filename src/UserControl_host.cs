@@ -141,7 +141,7 @@ namespace netplanner
             
             // Only the first interface is pinged. Interfaces 2 to 4 are never checked.
             string ip = host_string_IPAddress;
-            byte[] test= new byte[32];
+            byte[] buffer= new byte[32];
             int TIMEOUT=1500;
             System.Net.NetworkInformation.PingOptions options=new System.Net.NetworkInformation.PingOptions();
 
@@ -151,7 +151,7 @@ namespace netplanner
             System.Net.NetworkInformation.PingReply reply = null;
             try
             {
-                reply = pingsender.Send(ip, TIMEOUT, test, options);
+                reply = pingsender.Send(ip, TIMEOUT, buffer, options);
             }
             catch (Exception)
             {
@@ -982,7 +982,7 @@ namespace netplanner
                 
             }
        }
-        private void PersonKontextMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        private void userControlKontextMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             Preferences p = this.hfpointer.preferences_pointer;
 

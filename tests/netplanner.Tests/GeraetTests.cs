@@ -224,7 +224,7 @@ namespace netplanner.Tests
             pc1.host_dwUser = "admin";
             pc1.host_dwPass = "ge heim\"1";
             ToolStripMenuItem eintrag = Feld<ToolStripMenuItem>(pc1, "damewareVerbindungToolStripMenuItem");
-            Rufe(pc1, "PersonKontextMenu_Opening", null, new CancelEventArgs());
+            Rufe(pc1, "userControlKontextMenu_Opening", null, new CancelEventArgs());
             Assert.True(eintrag.Enabled);
 
             Klick(pc1, "damewareVerbindungToolStripMenuItem_Click");
@@ -236,7 +236,7 @@ namespace netplanner.Tests
             File.Delete(log);
 
             pc1.host_dwPass = "";
-            Rufe(pc1, "PersonKontextMenu_Opening", null, new CancelEventArgs());
+            Rufe(pc1, "userControlKontextMenu_Opening", null, new CancelEventArgs());
             Assert.False(eintrag.Enabled);
             f.Close();
         }

@@ -65,7 +65,7 @@ namespace netplanner.Tests
             UserControl_host pc1 = Geraet(f, "pc1");
             pc1.host_dwUser = "admin";
             pc1.host_dwPass = "geheim";
-            Rufe(pc1, "PersonKontextMenu_Opening", null, new System.ComponentModel.CancelEventArgs());
+            Rufe(pc1, "userControlKontextMenu_Opening", null, new System.ComponentModel.CancelEventArgs());
             Assert.False(Feld<ToolStripMenuItem>(pc1, "damewareVerbindungToolStripMenuItem").Enabled);
             f.Close();
             File.Delete(cfg);
