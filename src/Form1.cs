@@ -848,7 +848,6 @@ namespace netplanner
             int gesamt_breite = 0;
             int gesamt_hoehe = 0;
             int i;
-            string hname;
             // Finds the largest Left and Top. Adding one control's size below gives the extent of
             // the plan from the origin, so negative positions are not counted.
             for (i = 0; i < myHostList.Count; i++)
@@ -856,12 +855,10 @@ namespace netplanner
                 if (myHostList[i].Left > gesamt_breite)
                 {
                     gesamt_breite = myHostList[i].Left;
-                    hname = myHostList[i].host_Name;
                 }
                 if (myHostList[i].Top > gesamt_hoehe)
                 {
                     gesamt_hoehe = myHostList[i].Top;
-                    hname = myHostList[i].host_Name;
                 }
             }
 
@@ -878,8 +875,8 @@ namespace netplanner
             // The smaller scale keeps both axes on the page. For example, 200 mm over an 800-pixel
             // width gives 0.25, and 280 mm over 700 pixels gives 0.4, so 0.25 is used and a pixel
             // prints as 0.25 mm.
-            double scaleX = width / (double)(gesamt_breite);
-            double scaleY = height / (double)(gesamt_hoehe);
+            double scaleX = width / gesamt_breite;
+            double scaleY = height / gesamt_hoehe;
             double scale = scaleX;
             if (scale > scaleY)
             {
@@ -974,7 +971,7 @@ namespace netplanner
             Pen pen1 = new Pen(Brushes.Black, 0.25f);
             Pen white_pen = new Pen(white_brush, 0.25f);
             Font drawFont = new Font("Arial", 14);
-            Font drawFont2 = new Font("Arial", 9); ;
+            Font drawFont2 = new Font("Arial", 9);
             StringFormat drawFormat = new StringFormat();
             double marginLeft = pd_pointer.DefaultPageSettings.PrintableArea.Left * 0.254;
             double marginTop = pd_pointer.DefaultPageSettings.PrintableArea.Top * 0.254;

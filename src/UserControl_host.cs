@@ -309,26 +309,21 @@ namespace netplanner
                     {
                         // He der ist ja aktiv, also auch den anderen ziehen !!!
                         UserControl_host uc1 = (UserControl_host)sender;
-                        Point p = uc1.Location;
                         List<UserControl_host> hostList;
-                        int dX, dY, id, zaehler;
+                        int dX, dY, id;
                         
                         // Differenzen der gezogenen Box zur Ausgangsposition abbilden
-                        dX = p.X - m_startLocation.X;
+                        dX = uc1.Location.X - m_startLocation.X;
                         dY = uc1.Location.Y - m_startLocation.Y;
 
                         // Den anderen Boxen die Differenz aufrechnen
-                        hf = (Form1)(this.Parent.Parent);
-                        
                         hostList = hf.getHostList();
-                        zaehler = 0;
 
                         for (id = 0; id < hostList.Count; id++)
                         {
                             // The dragged host itself has already moved.
                             if (hostList[id].isMarked == true && hostList[id] != uc1)
                             {
-                                zaehler++;
                                 hostList[id].Left += dX;
                                 hostList[id].Top += dY;
                             }

@@ -218,7 +218,7 @@ namespace netplanner
             {
                 // Parse is used only to validate; the result is dropped and the text itself is
                 // stored.
-                IPAddress ipadress = IPAddress.Parse(inputfeld_ipadresse.Text);
+                IPAddress.Parse(inputfeld_ipadresse.Text);
             }
             catch (ArgumentNullException)
             {
@@ -230,7 +230,7 @@ namespace netplanner
             }
             try
             {
-                IPAddress subnet = IPAddress.Parse(inputfeld_subnet.Text);
+                IPAddress.Parse(inputfeld_subnet.Text);
             }
             catch (ArgumentNullException)
             {
